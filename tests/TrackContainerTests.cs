@@ -23,15 +23,20 @@ public class TrackContainerTests {
 		return shown;
 	}
 
+	// The lock and the buy button are shown together, the select button otherwise.
+	static void assertLocked(trackContainer c, bool locked){
+		Assert.Equal(locked, c.locked.gameObject.activeSelf);
+		Assert.Equal(locked, c.buyBtn.gameObject.activeSelf);
+		Assert.Equal(!locked, c.selectBtn.gameObject.activeSelf);
+	}
+
 	[Fact]
 	public void startRestoresSavedTrackMoneyAndBoughtTracks(){
 		trackContainer c = start(2, 500, "-2-");
 		Assert.Equal(2, shownModel(c));
 		Assert.Equal("Bay Park Arena", c.trackName.text);
 		Assert.Equal("500$", c.moneyText.text);
-		Assert.False(c.locked.gameObject.activeSelf);
-		Assert.True(c.selectBtn.gameObject.activeSelf);
-		Assert.False(c.buyBtn.gameObject.activeSelf);
+		assertLocked(c, false);
 		Assert.False(c.unlockPanel.gameObject.activeSelf);
 	}
 
@@ -71,7 +76,7 @@ public class TrackContainerTests {
 		c.buyTrack();
 		Assert.Equal("Not enough money!", c.buyInfoText.text);
 		Assert.Equal("2999$", c.moneyText.text);
-		Assert.True(c.buyBtn.gameObject.activeSelf);
+		assertLocked(c, true);
 
 		c = start(1, 3500, "");
 		c.unlock();
@@ -80,20 +85,16 @@ public class TrackContainerTests {
 		Assert.Equal(500, PlayerPrefs.GetInt("money", -1));
 		Assert.Equal("-1-", PlayerPrefs.GetString("unlockedtracks", null));
 		Assert.False(c.unlockPanel.gameObject.activeSelf);
-		Assert.False(c.locked.gameObject.activeSelf);
-		Assert.True(c.selectBtn.gameObject.activeSelf);
-		Assert.False(c.buyBtn.gameObject.activeSelf);
+		assertLocked(c, false);
 	}
 
 	[Fact]
 	public void lockRules(){
 		// "-12-" holds "1" and "2" but not the dash-wrapped "-1-".
 		trackContainer c = start(1, 0, "-12-");
-		Assert.True(c.locked.gameObject.activeSelf);
-		Assert.True(c.buyBtn.gameObject.activeSelf);
+		assertLocked(c, true);
 		// Track 0 is never locked, though nothing is stored for it.
 		c = start(0, 0, "");
-		Assert.False(c.locked.gameObject.activeSelf);
-		Assert.True(c.selectBtn.gameObject.activeSelf);
+		assertLocked(c, false);
 	}
 }
